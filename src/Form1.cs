@@ -37,7 +37,7 @@ namespace trial_expired
             madzicad_path = Microsoft.VisualBasic.
                 CompilerServices.Conversions.ToString(
                 trial_expired.My.MyProject.Computer.Registry.
-                GetValue("hkey_local_machine\\software\\madzicad","path",null));
+                GetValue("HKEY_LOCAL_MACHINE\\software\\madzicad","path",null));
             // The handler is attached here but only runs when the form is first shown, after
             // InitializeComponent has created the controls it uses.
             this.Load += new System.EventHandler(this.Form1_Load);
