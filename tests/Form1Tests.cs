@@ -118,7 +118,7 @@ namespace trial_expired.Tests
         public void OK_writes_the_trimmed_serial_into_line_two_and_closes()
         {
             string file = Path.Combine(LayOut(TrialLine), "license.txt");
-            string before = File.ReadAllText(file, Cp1250);
+            string before = Cp1250.GetString(File.ReadAllBytes(file));
             using (var form = new Form1())
             {
                 form.Show();
@@ -126,7 +126,7 @@ namespace trial_expired.Tests
                 Assert.StartsWith("Numer seryjny zapisano.", CloseMessageBox(form.OK_button.PerformClick));
                 Assert.False(form.Visible);
             }
-            Assert.Equal(before.Replace(TrialLine, "Serial Number: AB12-CD34"), File.ReadAllText(file, Cp1250));
+            Assert.Equal(before.Replace(TrialLine, "Serial Number: AB12-CD34"), Cp1250.GetString(File.ReadAllBytes(file)));
         }
 
         [Fact]
