@@ -8,7 +8,8 @@ set -e
 root=$(realpath -m "${1:-/tmp/cad_host}")
 install="$root/install"
 export MONO_REGISTRY_PATH="$root/registry"
-mkdir -p "$install/support" "$MONO_REGISTRY_PATH/LocalMachine/software/madzicad"
+key="$MONO_REGISTRY_PATH/LocalMachine/software/madzicad"
+mkdir -p "$install/support" "$key"
 [ -f "$install/support/settings.dat" ] || : > "$install/support/settings.dat"
 # A license.txt already there is kept, so that a serial saved in one run shows in the next.
 if [ ! -f "$install/license.txt" ]; then
@@ -18,6 +19,6 @@ if [ ! -f "$install/license.txt" ]; then
         iconv -f UTF-8 -t CP1250 > "$install/license.txt"
 fi
 printf '<values>\n<value name="path"\ntype="string">%s</value>\n</values>\n' "$install" \
-    > "$MONO_REGISTRY_PATH/LocalMachine/software/madzicad/values.xml"
+    > "$key/values.xml"
 export MONO_IOMAP=all
 exec mono "$(dirname "$0")/../src/bin/Debug/net48/trial_expired.exe"
