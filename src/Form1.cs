@@ -380,7 +380,7 @@ namespace trial_expired
             set
             {
                 // As with OK_button, assigning a new text box moves the LostFocus handler.
-                EventHandler eventHandler = new System.EventHandler(TextBox2_LostFocus);
+                EventHandler eventHandler = new System.EventHandler(textbox_serial_number_LostFocus);
                 if (_textbox_serial_number != null)
                 {
                     _textbox_serial_number.LostFocus -= eventHandler;
@@ -562,7 +562,7 @@ namespace trial_expired
         /// <summary>
         /// The empty box is refilled on leaving it, so it never stays blank between edits.
         /// </summary>
-        private void TextBox2_LostFocus(object sender, System.EventArgs e)
+        private void textbox_serial_number_LostFocus(object sender, System.EventArgs e)
         {
             if ((this.textbox_serial_number.Text == ""))
             {
