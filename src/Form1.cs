@@ -21,7 +21,7 @@ namespace trial_expired
         /// </summary>
         System.ComponentModel.IContainer components;
         string madzicad_path;
-        string[] kod_zadania;
+        string[] license_lines;
         string license;
 
         #region "Konstrukcja/Destrukcja"
@@ -464,15 +464,15 @@ namespace trial_expired
                    System.Text.Encoding.GetEncoding(1250));
                 // Element 0 holds the request code and element 1 the serial line. The other
                 // elements are kept so they can be written back unchanged.
-                kod_zadania = Strings.Split(license, "\r\n", -1, Microsoft.VisualBasic.CompareMethod.Binary);
+                license_lines = Strings.Split(license, "\r\n", -1, Microsoft.VisualBasic.CompareMethod.Binary);
                 // Drops the first 13 characters of the first line, then all spaces, so only the
                 // request code itself is shown. A first line shorter than 13 characters throws and
                 // ends up in the catch below.
-                textbox_kod_zadania.Text = kod_zadania[0].Substring(13);
+                textbox_kod_zadania.Text = license_lines[0].Substring(13);
                 textbox_kod_zadania.Text = Strings.Replace(textbox_kod_zadania.Text, " ", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
                 // "Serial Number: " is 15 characters, the same prefix OK_button_Click writes back,
                 // so this skips it. A missing second line or a shorter one throws here.
-                string serial_number = kod_zadania[1].Substring(15);
+                string serial_number = license_lines[1].Substring(15);
                 // Any text starting with "Wersja" means no serial has been saved yet. "Wersja
                 // Trial" is 12 characters, so only that part goes into the box, and the whole
                 // line, run count included, goes to the label.
@@ -528,8 +528,8 @@ namespace trial_expired
                 {
                     // Only the second line is replaced. Joining with the same "\r\n" used by the
                     // split keeps every other line, and any trailing empty line, as it was.
-                    kod_zadania[1] = "Serial Number: " + textbox_serial_number.Text.Trim(' ');
-                    license = string.Join("\r\n", kod_zadania);
+                    license_lines[1] = "Serial Number: " + textbox_serial_number.Text.Trim(' ');
+                    license = string.Join("\r\n", license_lines);
                     // Code page 1250 must match the encoding used when reading, or the Polish
                     // characters in the other lines would change. Passing false overwrites the
                     // file instead of appending.
