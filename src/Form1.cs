@@ -449,18 +449,16 @@ namespace trial_expired
 
             try
             {
-                string file_settings;
-                file_settings = trial_expired.My.MyProject.Computer.FileSystem.
-                    ReadAllText((madzicad_path + "\\support\\settings.dat"),
+                string file_settings = trial_expired.My.MyProject.Computer.FileSystem.
+                    ReadAllText(madzicad_path + "\\support\\settings.dat",
                     System.Text.Encoding.GetEncoding(1250));
                 // Code page 1250 is the Central European Windows encoding the files are read in.
                 string[] wiersze = Strings.Split(file_settings, "\r\n", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                file_settings = "www.cad-rysunek.example";
-                LinkLabel1.Text = file_settings;
+                LinkLabel1.Text = "www.cad-rysunek.example";
                 Label3.Text = "Ten numer jest również zapisany w pliku: " + madzicad_path + "\\license.txt ";
 
                 license = trial_expired.My.MyProject.Computer.FileSystem.
-                    ReadAllText((madzicad_path + "\\license.txt"),
+                    ReadAllText(madzicad_path + "\\license.txt",
                    System.Text.Encoding.GetEncoding(1250));
                 // Element 0 holds the request code and element 1 the serial line. The other
                 // elements are kept so they can be written back unchanged.
@@ -519,7 +517,7 @@ namespace trial_expired
                 this.textbox_serial_number.Text = textbox_serial_number.Text.Trim(' ');
                 // An empty box falls back to the "Wersja Trial" marker, which the next test treats
                 // as "nothing to save".
-                if ((this.textbox_serial_number.Text == ""))
+                if (this.textbox_serial_number.Text == "")
                 {
                     this.textbox_serial_number.Text = "Wersja Trial";
                 }
@@ -534,7 +532,7 @@ namespace trial_expired
                     // characters in the other lines would change. Passing false overwrites the
                     // file instead of appending.
                     trial_expired.My.MyProject.Computer.FileSystem.
-                        WriteAllText((madzicad_path + "\\license.txt"),
+                        WriteAllText(madzicad_path + "\\license.txt",
                         license, false, System.Text.Encoding.GetEncoding(1250));
                     MessageBox.Show("Numer seryjny zapisano.\r\nUruchom ponownie MadziCADa.",
                                  "MadziCAD", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -564,7 +562,7 @@ namespace trial_expired
         /// </summary>
         private void textbox_serial_number_LostFocus(object sender, System.EventArgs e)
         {
-            if ((this.textbox_serial_number.Text == ""))
+            if (this.textbox_serial_number.Text == "")
             {
                 this.textbox_serial_number.Text = "Wersja Trial";
             }
